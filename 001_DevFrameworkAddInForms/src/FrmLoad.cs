@@ -31,9 +31,11 @@ namespace Dev.Framework.AddIn.Forms
 
         private static void ShowForm(string caption, string mensagem1, string mensagem2, Image image)
         {
-            _form = new FrmLoad(caption, mensagem1, mensagem2, image);
+            FrmLoad form = _form = new FrmLoad(caption, mensagem1, mensagem2, image);
             // Blocks until the form closes; the form lives only on this thread.
-            Application.Run(_form);
+            try { Application.Run(form); }
+            // CloseForm aborts this thread; Mono leaves a dead thread's windows on screen.
+            finally { form.Dispose(); }
         }
 
 

@@ -55,6 +55,8 @@ namespace Dev.Interop.AssinadorEVDAREX {
         }
 
         public static void SaveSettings() {
+            // Mono's settings provider saves a setting that was never read as empty
+            Properties.Settings.Default.Java = JavaSetting;
             Properties.Settings.Default.Save();
         }
 
@@ -63,7 +65,7 @@ namespace Dev.Interop.AssinadorEVDAREX {
         #region PATH
 
         static string UserDirectory {
-            get { return Environment.SystemDirectory.Substring(0, 2); }
+            get { return Environment.SystemDirectory.IndexOf(':') == 1 ? Environment.SystemDirectory.Substring(0, 2) : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile); }
         }
 
         static string DesktopDirectory {

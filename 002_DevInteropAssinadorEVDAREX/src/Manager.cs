@@ -203,7 +203,7 @@ namespace Dev.Interop.AssinadorEVDAREX
             try
             {
                 currentPoint = "02";
-                System.String nome = Configuration.WorkDirectoryInfo.FullName + "\\" + name;
+                System.String nome = System.IO.Path.Combine(Configuration.WorkDirectoryInfo.FullName, name);
                 currentPoint = "03";
                 if (System.IO.Path.GetExtension(nome) != "")
                 {

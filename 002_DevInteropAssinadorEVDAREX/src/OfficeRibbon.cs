@@ -60,7 +60,7 @@ namespace Dev.Interop.AssinadorEVDAREX
         {
             try
             {
-                String fileName = Manager.CreateDocumentPdfName(_vstoApplication.ActiveDocument.Name);
+                String fileName = Manager.CreateDocumentPdfName(_vstoTarget == EnumVstoTarget.Excel ? _vstoApplication.ActiveWorkbook.Name : _vstoApplication.ActiveDocument.Name);
 
                 switch (_vstoTarget)
                 {
