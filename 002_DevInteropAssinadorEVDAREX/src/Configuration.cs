@@ -55,7 +55,7 @@ namespace Dev.Interop.AssinadorEVDAREX {
         }
 
         public static void SaveSettings() {
-            // Mono's settings provider saves a setting that was never read as empty
+            // O provedor de configurações do Mono grava vazia a configuração que nunca foi lida
             Properties.Settings.Default.Java = JavaSetting;
             Properties.Settings.Default.Save();
         }

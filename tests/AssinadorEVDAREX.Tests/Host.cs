@@ -30,11 +30,13 @@ namespace AssinadorEVDAREX.Tests
         private static HttpListener _portal;
 
         /// <summary>
-        /// Points the AssinadorPath setting at the portal, started once. Mono reads no settings from
-        /// the tests' own config file, and Reload drops what was set in memory.
+        /// This machine as the add-in expects it: the desktop folder that Windows always has, and the
+        /// AssinadorPath setting on the portal, started once (Mono reads no settings from the tests'
+        /// own config file, and Reload drops what was set in memory).
         /// </summary>
-        private static void UsePortal()
+        private static void Prepare()
         {
+            Directory.CreateDirectory(Configuration.ShortcutDesktopFileInfo.DirectoryName);
             Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorPath"] = "http://127.0.0.1:8766/";
             if (_portal != null) return;
             _portal = new HttpListener();
@@ -59,12 +61,10 @@ namespace AssinadorEVDAREX.Tests
         /// </summary>
         public static void Clean()
         {
-            UsePortal();
+            Prepare();
             if (Configuration.WorkDirectoryInfo.Exists) Configuration.WorkDirectoryInfo.Delete(true);
             Configuration.ShortcutDesktopFileInfo.Delete();
             Configuration.ShortcutStartMenuProgramsFileInfo.Delete();
-            // Windows always has a desktop folder
-            Directory.CreateDirectory(Configuration.ShortcutDesktopFileInfo.DirectoryName);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace AssinadorEVDAREX.Tests
         /// </summary>
         public static OfficeRibbon Start(EnumVstoTarget target, object application)
         {
-            UsePortal();
+            Prepare();
             Configuration.WorkDirectoryInfo.Create();
             var ribbon = new OfficeRibbon(new Version(2, 3, 4, 5), target, false);
             ribbon.Ribbon_Load(new RibbonUI());
