@@ -74,7 +74,10 @@ namespace OfficeHost
                 if (parts.Length == 1)
                     Call(ribbon, element, "onAction", control);
                 else
-                    Call(ribbon, element, "onAction", control, Call(ribbon, element, "getItemID", control, int.Parse(parts[1])), int.Parse(parts[1]));
+                {
+                    int index = int.Parse(parts[1]);
+                    Call(ribbon, element, "onAction", control, Call(ribbon, element, "getItemID", control, index), index);
+                }
             }
 
             ribbon.Shutdown();

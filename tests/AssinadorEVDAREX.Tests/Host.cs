@@ -91,8 +91,9 @@ namespace AssinadorEVDAREX.Tests
         public static string Document(string name, params string[] lines)
         {
             Directory.CreateDirectory(Folder);
-            File.WriteAllLines(Path.Combine(Folder, name), lines);
-            return Path.Combine(Folder, name);
+            string path = Path.Combine(Folder, name);
+            File.WriteAllLines(path, lines);
+            return path;
         }
 
         /// <summary>
