@@ -60,7 +60,7 @@ namespace Dev.Framework.AddIn.Forms
         public static void ShowLoadScreen(string caption, string mensagem1, string mensagem2, Image image)
         {
             // While a screen is up, further calls do nothing.
-            if (_form != null)
+            if (_thread != null)
                 return;
 
             ThreadStart ts = () => ShowForm(caption, mensagem1, mensagem2, image);

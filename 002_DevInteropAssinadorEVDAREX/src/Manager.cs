@@ -208,7 +208,7 @@ namespace Dev.Interop.AssinadorEVDAREX
                 if (System.IO.Path.GetExtension(nome) != "")
                 {
                     currentPoint = "04";
-                    nome = nome.Replace(System.IO.Path.GetExtension(nome), "");
+                    nome = System.IO.Path.ChangeExtension(nome, null);
                 }
 
                 currentPoint = "05";
@@ -241,7 +241,7 @@ namespace Dev.Interop.AssinadorEVDAREX
 
                 currentPoint = "02";
                 //constroi a string de parametros do assinador eletronico
-                String param = string.Format("-jar {0} file={1} autoOpenPdf={2} autoCloseApp={3}", Configuration.AssinadorExeFileInfo.FullName, documentName, Configuration.AutoOpenPdfSetting.ToString().ToLower(), Configuration.AutoCloseAssinadorSetting.ToString().ToLower());
+                String param = string.Format("-jar \"{0}\" file={1} autoOpenPdf={2} autoCloseApp={3}", Configuration.AssinadorExeFileInfo.FullName, documentName, Configuration.AutoOpenPdfSetting.ToString().ToLower(), Configuration.AutoCloseAssinadorSetting.ToString().ToLower());
 
                 currentPoint = "03";
                 //verifica se existe variavel de ambiente para o java
@@ -348,8 +348,8 @@ namespace Dev.Interop.AssinadorEVDAREX
         /// </summary>
         public static void ShowConfig()
         {
-            FrmConfiguracao dialog = new FrmConfiguracao();
-            dialog.ShowDialog();
+            using (FrmConfiguracao dialog = new FrmConfiguracao())
+                dialog.ShowDialog();
         }
 
         public static void ShowLoadScreen(Boolean isFirstRun)

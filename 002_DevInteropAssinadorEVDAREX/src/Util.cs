@@ -36,7 +36,7 @@ namespace Dev.Interop.AssinadorEVDAREX {
                 _erroPoint = "03";
                 shortcut.Description = description;
                 _erroPoint = "04";
-                shortcut.WorkingDirectory = targetPath;
+                shortcut.WorkingDirectory = Path.GetDirectoryName(targetPath);
                 _erroPoint = "05";
                 shortcut.IconLocation = icoFullPath;
                 _erroPoint = "06";
@@ -71,9 +71,10 @@ namespace Dev.Interop.AssinadorEVDAREX {
 
         public static void WriteStreamFile(Stream readStream, string fullPath) {
             string _erroPoint = "00";
+            FileStream saveFileStream = null;
             try {
                 _erroPoint = "01";
-                FileStream saveFileStream = new FileStream(fullPath, FileMode.Create, FileAccess.Write);
+                saveFileStream = new FileStream(fullPath, FileMode.Create, FileAccess.Write);
                 _erroPoint = "02";
                 int bytesSize = 256;
                 _erroPoint = "03";
@@ -93,6 +94,9 @@ namespace Dev.Interop.AssinadorEVDAREX {
                 saveFileStream.Close();
             } catch (Exception ex) {
                 ThrowError( Configuration.MsgErrorWriteStreamFile, ex, _THIS, _WRITESTREAMFILE, _erroPoint);
+            } finally {
+                readStream.Close();
+                if (saveFileStream != null) saveFileStream.Close();
             }
         }
 

@@ -26,13 +26,20 @@ namespace AssinadorEVDAREX.Tests
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void SignerGetsANameWithSpacesAsOneArgumentWithOrWithoutJavaHome(bool javaHome)
+        public void SignerGetsPathsWithSpacesAsOneArgumentWithOrWithoutJavaHome(bool javaHome)
         {
             Host.RecordJava(javaHome);
+            Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorExe"] = "Assinador EVDAREX.jar";
+            try
+            {
+                Manager.ExecuteAssinador(Path.Combine(Host.Folder, "meu documento.pdf"));
 
-            Manager.ExecuteAssinador(Path.Combine(Host.Folder, "meu documento.pdf"));
-
-            Assert.Equal("file=" + Path.Combine(Host.Folder, "meu documento.pdf"), Host.JavaArguments()[2]);
+                Assert.Equal(new[] { Configuration.AssinadorExeFileInfo.FullName, "file=" + Path.Combine(Host.Folder, "meu documento.pdf") }, Host.JavaArguments().Skip(1).Take(2));
+            }
+            finally
+            {
+                Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorExe"] = "AssinadorEVDAREX.jar";
+            }
         }
 
         [Fact]
