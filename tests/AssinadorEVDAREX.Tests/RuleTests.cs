@@ -29,6 +29,7 @@ namespace AssinadorEVDAREX.Tests
         public void SignerGetsPathsWithSpacesAsOneArgumentWithOrWithoutJavaHome(bool javaHome)
         {
             Host.RecordJava(javaHome);
+            string jar = Configuration.AssinadorExeSetting;
             Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorExe"] = "Assinador EVDAREX.jar";
             try
             {
@@ -38,7 +39,7 @@ namespace AssinadorEVDAREX.Tests
             }
             finally
             {
-                Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorExe"] = "AssinadorEVDAREX.jar";
+                Dev.Interop.AssinadorEVDAREX.Properties.Settings.Default["AssinadorExe"] = jar;
             }
         }
 
