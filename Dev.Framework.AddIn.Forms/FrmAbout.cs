@@ -94,12 +94,12 @@ namespace Dev.Framework.AddIn.Forms
 		/// Labels take the given texts as they are. The version argument is read only when no
 		/// debugger is attached.
 		/// </summary>
-		public FrmAbout(Version version, string sytemName, string vstoTarget, Image logo, string orgao, string diretoria, string divisao)
+		public FrmAbout(Version version, string systemName, string vstoTarget, Image logo, string orgao, string diretoria, string divisao)
 		{
 			// Required for Windows Form Designer support
 			this.InitializeComponent();
 
-			this.lblPrograma.Text = sytemName;
+			this.lblPrograma.Text = systemName;
 			this.lblVsto.Text = vstoTarget;
 			this.pictureBox1.Image = logo;
 

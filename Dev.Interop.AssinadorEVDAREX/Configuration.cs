@@ -86,7 +86,7 @@ namespace Dev.Interop.AssinadorEVDAREX {
         public static string ShortcutDescription {
             get { return Properties.Resources.ShortcutDescription; }
         }
-        static string AssinadoShortcutLink {
+        static string AssinadorShortcutLink {
             get { return String.Format("{0}.lnk",Properties.Resources.ApplicationName); }
         }
 
@@ -107,15 +107,15 @@ namespace Dev.Interop.AssinadorEVDAREX {
         }
 
         static string ShortcutDesktopLinkPath {
-            get { return string.Format("{0}\\{1}", DesktopDirectory, AssinadoShortcutLink); }
+            get { return string.Format("{0}\\{1}", DesktopDirectory, AssinadorShortcutLink); }
         }
 
         static string ShortcutStartMenuProgramsLinkPath {
-            get { return string.Format("{0}\\{1}\\{2}", ProgramsDirectory, WorkDirectory, AssinadoShortcutLink); }
+            get { return string.Format("{0}\\{1}\\{2}", ProgramsDirectory, WorkDirectory, AssinadorShortcutLink); }
         }
 
         static string ShortcutStartMenuProgramsFilePath {
-            get { return string.Format("{0}\\{1}\\{2}", ProgramsDirectory, WorkDirectory, AssinadoShortcutLink); }
+            get { return string.Format("{0}\\{1}\\{2}", ProgramsDirectory, WorkDirectory, AssinadorShortcutLink); }
         }
 
         #endregion PATH

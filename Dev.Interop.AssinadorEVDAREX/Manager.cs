@@ -220,7 +220,7 @@ namespace Dev.Interop.AssinadorEVDAREX
                 Util.ThrowError(Configuration.MsgErrorCreateDocumentPdfName, ex, _THIS, _CREATEDOCUMENTPDFNAME, currentPoint);
             }
 
-            return null; ;
+            return null;
         }
 
         /// <summary>

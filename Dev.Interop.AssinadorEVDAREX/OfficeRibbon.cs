@@ -13,7 +13,7 @@ namespace Dev.Interop.AssinadorEVDAREX
     [ComVisible(true)]
     public class OfficeRibbon : IRibbonExtensibility
     {
-        #region Propriedades Méticas
+        #region Propriedades Privadas
         /// <summary>
         /// Ribbon corrente
         /// </summary>

@@ -42,7 +42,7 @@ namespace Dev.Interop.AssinadorEVDAREX
                 object lineEnding = Missing.Value;
                 object addBiDiMarks = Missing.Value;
 
-                ((Microsoft.Office.Interop.Word._Document)app.ActiveDocument).SaveAs(ref name, ref fileFormat, ref lockComments, ref password, ref addToRecentFiles, ref writePassword, ref readOnlyRecommended, ref embedTTF, ref saveNativePictureFormat, ref saveFormsData, ref saveAsAOCELetter, ref docEncoding, ref insertLineBreaks, ref allowSubstitutions, ref lineEnding, ref addBiDiMarks);
+                app.ActiveDocument.SaveAs(ref name, ref fileFormat, ref lockComments, ref password, ref addToRecentFiles, ref writePassword, ref readOnlyRecommended, ref embedTTF, ref saveNativePictureFormat, ref saveFormsData, ref saveAsAOCELetter, ref docEncoding, ref insertLineBreaks, ref allowSubstitutions, ref lineEnding, ref addBiDiMarks);
             }
             catch (Exception ex)
             {
